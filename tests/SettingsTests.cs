@@ -1,0 +1,18 @@
+using LoneSafe.Properties;
+using Xunit;
+
+namespace LoneSafe.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void DefaultIsOneSynchronizedInstanceThatSavesAndReloads()
+        {
+            var settings = Settings.Default;
+            Assert.Same(settings, Settings.Default);
+            Assert.True(settings.IsSynchronized);
+            settings.Save();
+            settings.Reload();
+        }
+    }
+}
